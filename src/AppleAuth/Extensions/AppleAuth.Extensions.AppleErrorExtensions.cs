@@ -27,5 +27,13 @@ namespace AppleAuth.Extensions
 			// The enum comes back boxed and is read as the enum's underlying value.
 			return *(AuthorizationErrorCode*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
+
+		static AppleErrorExtensions()
+		{
+			// The class is static, so it can't be a type argument of Il2CppClassPointerStore; a local
+			// holds its pointer. No token is known for the method, so it is found by name and signature.
+			IntPtr nativeClassPtr = IL2CPP.GetIl2CppClass("AppleAuth.dll", "AppleAuth.Extensions", "AppleErrorExtensions");
+			NativeMethodInfoPtr_GetAuthorizationErrorCode_Public_Static_AuthorizationErrorCode_IAppleError_0 = IL2CPP.GetIl2CppMethod(nativeClassPtr, false, "GetAuthorizationErrorCode", "AppleAuth.Enums.AuthorizationErrorCode", new string[1] { "AppleAuth.Interfaces.IAppleError" });
+		}
 	}
 }
