@@ -40,7 +40,7 @@ namespace AppleAuth
 			ptr[2] = IL2CPP.Il2CppObjectBaseToPtr(errorCallback);
 			// The virtual method is resolved on the runtime object so an overriding implementation
 			// is called, not the abstract slot itself.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_QuickLogin_Public_Abstract_Virtual_New_Void_AppleAuthQuickLoginArgs_Action_1_ICredential_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_QuickLogin_Public_Abstract_Virtual_New_Void_AppleAuthQuickLoginArgs_Action_1_ICredential_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			// Rethrows any native exception as a managed one; the callbacks may still fire later,
 			// for example during Update.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -55,7 +55,7 @@ namespace AppleAuth
 			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(loginArgs));
 			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(successCallback);
 			ptr[2] = IL2CPP.Il2CppObjectBaseToPtr(errorCallback);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoginWithAppleId_Public_Abstract_Virtual_New_Void_AppleAuthLoginArgs_Action_1_ICredential_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoginWithAppleId_Public_Abstract_Virtual_New_Void_AppleAuthLoginArgs_Action_1_ICredential_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -68,7 +68,7 @@ namespace AppleAuth
 			*ptr = IL2CPP.ManagedStringToIl2Cpp(userId);
 			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(successCallback);
 			ptr[2] = IL2CPP.Il2CppObjectBaseToPtr(errorCallback);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetCredentialState_Public_Abstract_Virtual_New_Void_String_Action_1_CredentialState_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetCredentialState_Public_Abstract_Virtual_New_Void_String_Action_1_CredentialState_Action_1_IAppleError_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -81,7 +81,7 @@ namespace AppleAuth
 			// pointer.
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.Il2CppObjectBaseToPtr(credentialsRevokedCallback);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SetCredentialsRevokedCallback_Public_Abstract_Virtual_New_Void_Action_1_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SetCredentialsRevokedCallback_Public_Abstract_Virtual_New_Void_Action_1_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -92,7 +92,7 @@ namespace AppleAuth
 			IntPtr exc = default(IntPtr);
 			// No parameters, so a null argument array is valid for the invoke.
 			IntPtr* ptr = null;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Update_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Update_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 

@@ -27,7 +27,7 @@ namespace Cpp2IlInjected
 		{
 			IntPtr exc = default(IntPtr);
 			IntPtr* obj = null;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)obj, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)obj, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
