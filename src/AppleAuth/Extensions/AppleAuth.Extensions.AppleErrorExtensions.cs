@@ -25,7 +25,7 @@ namespace AppleAuth.Extensions
 			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetAuthorizationErrorCode_Public_Static_AuthorizationErrorCode_IAppleError_0, IntPtr.Zero, (void**)obj, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The enum comes back boxed and is read as the enum's underlying value.
-			return *(AuthorizationErrorCode*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(AuthorizationErrorCode*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
 
 		static AppleErrorExtensions()
