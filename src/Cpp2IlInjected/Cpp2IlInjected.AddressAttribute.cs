@@ -67,8 +67,8 @@ namespace Cpp2IlInjected
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The field address is the object pointer plus the field's runtime offset; the
 				// slot holds a native string pointer, not the characters.
-				IntPtr intPtr2 = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RVA));
-				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr2);
+				IntPtr fieldPtr = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_RVA));
+				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 			}
 			set
 			{
@@ -84,8 +84,8 @@ namespace Cpp2IlInjected
 			get
 			{
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr2 = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Offset));
-				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr2);
+				IntPtr fieldPtr = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Offset));
+				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 			}
 			set
 			{
@@ -99,8 +99,8 @@ namespace Cpp2IlInjected
 			get
 			{
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr2 = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_VA));
-				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr2);
+				IntPtr fieldPtr = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_VA));
+				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 			}
 			set
 			{
@@ -114,8 +114,8 @@ namespace Cpp2IlInjected
 			get
 			{
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr2 = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Slot));
-				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr2);
+				IntPtr fieldPtr = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Slot));
+				return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 			}
 			set
 			{

@@ -19,13 +19,13 @@ namespace AppleAuth.Extensions
 		public unsafe static AuthorizationErrorCode GetAuthorizationErrorCode(this IAppleError error)
 		{
 			IntPtr exc = default(IntPtr);
-			IntPtr* obj = stackalloc IntPtr[1];
-			*obj = IL2CPP.Il2CppObjectBaseToPtr(error);
+			IntPtr* ptr = stackalloc IntPtr[1];
+			*ptr = IL2CPP.Il2CppObjectBaseToPtr(error);
 			// Static method, so the instance pointer is zero.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetAuthorizationErrorCode_Public_Static_AuthorizationErrorCode_IAppleError_0, IntPtr.Zero, (void**)obj, ref exc);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetAuthorizationErrorCode_Public_Static_AuthorizationErrorCode_IAppleError_0, IntPtr.Zero, (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The enum comes back boxed and is read as the enum's underlying value.
-			return *(AuthorizationErrorCode*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(AuthorizationErrorCode*)IL2CPP.il2cpp_object_unbox(result);
 		}
 
 		static AppleErrorExtensions()
