@@ -44,7 +44,7 @@ namespace AppleAuth.Tests
 			manager.QuickLogin(quickLoginArgs, OnCredential, OnError);
 			manager.Update();
 			IAppleError error = Assert.IsType<IAppleError>(Assert.Single(received));
-			Assert.Equal(1001, error.Code);
+			Assert.Equal((int)AuthorizationErrorCode.Canceled, error.Code);
 			Assert.Equal("com.apple.AuthenticationServices.AuthorizationError", error.Domain);
 			Assert.Equal(AuthorizationErrorCode.Canceled, error.GetAuthorizationErrorCode());
 
@@ -70,7 +70,7 @@ namespace AppleAuth.Tests
 			manager.Update();
 
 			Assert.Equal(new object[] { CredentialState.Authorized, CredentialState.NotFound }, received.GetRange(0, 2));
-			Assert.Equal(1004, Assert.IsType<IAppleError>(received[2]).Code);
+			Assert.Equal((int)AuthorizationErrorCode.Failed, Assert.IsType<IAppleError>(received[2]).Code);
 			Assert.Equal(new object[] { UserId, CredentialState.Revoked }, received.GetRange(3, 2));
 		}
 
